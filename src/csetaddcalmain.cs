@@ -865,10 +865,7 @@ namespace csetaddcal_
         {
             try
             {
-                // This base GetContextValue returns true while its _Start, _End and _ErrHdlr
-                // stages return null; callers testing for null get different answers depending on
-                // which stage they call.
-                return true;                
+                return null;                
             }
             catch (System.Exception e)
             {
